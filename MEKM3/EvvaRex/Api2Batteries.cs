@@ -543,7 +543,7 @@ namespace EvvaRex
                     // Viewing alarms needs the BatteryView right on the battery's parent scope; a
                     // missing rights entry counts as zero.
                     if ((rights?.FindByScopeID(user.ParentScope)?.BatteryView ?? 0) == 0)
-                        return new Api2Response(lng, Api2Response.ErrorCodes.no_rights);
+                        return new Api2Response(lng, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
 
                     List<BatteryAlarm> ret = new List<BatteryAlarm>();
 
@@ -596,7 +596,7 @@ namespace EvvaRex
                     Api2.Data.Database.FillUITable(Mekm3DataSet.UITables.UI_AlarmProfiles, Globals.NullDate);
                     var rights = ((RestUser)this.Context.CurrentUser).ActualScopeRights;
                     if ((rights?.FindByScopeID(user.ParentScope)?.BatteryView ?? 0) == 0)
-                        return new Api2Response(lng, Api2Response.ErrorCodes.no_rights);
+                        return new Api2Response(lng, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
 
                     if (alarmId.StartsWith("EXPIRATIONDATE"))
                     {

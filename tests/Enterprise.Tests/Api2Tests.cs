@@ -219,7 +219,7 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>A battery the program added after the API had loaded its users is found, with its alarms.</summary>
+        /// <summary>A battery the program added after the API had loaded its users is found, with its alarms; without the right to view batteries they are refused.</summary>
         [Fact]
         public void Api2FindsABatteryAddedAfterItLoadedTheUsers()
         {
@@ -241,6 +241,12 @@ namespace Enterprise.Tests
                 Assert.Contains("\"id\":\"" + battery + "\"", found.Item2);
                 Assert.Equal(HttpStatusCode.OK, ApiStand.Send(client, HttpMethod.Get, api + "/batteries/" + battery + "/alarms", token).Item1);
                 Assert.Empty(stand.Errors);
+                // Without the right to view batteries its alarms are refused.
+                SqlStandIn.Scalar(stand.Database, "UPDATE DgRightsScope SET BatteryView = 0");
+                login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\"}");
+                token = "Bearer " + login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+                foreach (string alarms in new[] { "/alarms", "/alarms/ExpirationDate1" })
+                    Assert.Equal(HttpStatusCode.Forbidden, ApiStand.Send(client, HttpMethod.Get, api + "/batteries/" + battery + alarms, token).Item1);
             }
         }
 
