@@ -122,7 +122,7 @@ namespace EvvaRex
 
                 // scope-berechtigungsprüfung - nur module mit lannezo-modul-view
                 if ((((RestUser)Context.CurrentUser).ActualScopeRights?.FindByScopeID(md.ParentScope)?.ModulesView ?? 0) == 0)
-                    return new Api2Response(language, Api2Response.ErrorCodes.no_rights); 
+                    return new Api2Response(language, Api2Response.ErrorCodes.no_rights).ToJsonResponse(); 
 
                 // Alarm profiles are loaded once before both loops, which then read profiles by
                 // id.
@@ -239,7 +239,7 @@ namespace EvvaRex
                 }
                 // scope-berechtigungsprüfung - nur module mit lannezo-modul-view
                 if ((((RestUser)Context.CurrentUser).ActualScopeRights?.FindByScopeID(md.ParentScope)?.ModulesView ?? 0) == 0)
-                    return new Api2Response(language, Api2Response.ErrorCodes.no_rights);
+                    return new Api2Response(language, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
 
                 // MID-verletzungsalarm
 

@@ -250,7 +250,7 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>A service call of a module that is also linked to an area made after the app's rights were read is refused for want of rights, not answered with an error.</summary>
+        /// <summary>A service call of a module that is also linked to an area made after the app's rights were read is refused for want of rights, not answered with an error; without the right to view modules its alarms are refused.</summary>
         [Fact]
         public void Api2RefusesAServiceCallOfAModuleInAnAreaWithoutTheAppsRights()
         {
@@ -281,6 +281,12 @@ namespace Enterprise.Tests
                 Assert.Equal(HttpStatusCode.OK, ApiStand.Send(client, HttpMethod.Get, api + "/modules/" + modul, token).Item1);
                 Assert.Equal(HttpStatusCode.Forbidden, ApiStand.Send(client, HttpMethod.Get, api + "/modules/" + modul + "/orders", token).Item1);
                 Assert.Equal(HttpStatusCode.Forbidden, ApiStand.Send(client, HttpMethod.Get, api + "/modules/" + modul + "/orders/1", token).Item1);
+                // Without the right to view modules its alarms are refused.
+                SqlStandIn.Scalar(stand.Database, "UPDATE DgRightsScope SET ModulesView = 0");
+                login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\"}");
+                token = "Bearer " + login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+                foreach (string alarms in new[] { "/alarms", "/alarms/UVV1" })
+                    Assert.Equal(HttpStatusCode.Forbidden, ApiStand.Send(client, HttpMethod.Get, api + "/modules/" + modul + alarms, token).Item1);
             }
         }
 
