@@ -123,7 +123,7 @@ namespace EvvaRex
                     // The rights check runs before any alarm data is read, so a denied caller
                     // learns nothing beyond the user's existence.
                     if (users_view == 0)
-                        return new Api2Response(languageCode, Api2Response.ErrorCodes.no_rights);
+                        return new Api2Response(languageCode, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
 
                     List<UserAlarm> alarms = new List<UserAlarm>();
 
@@ -222,7 +222,7 @@ namespace EvvaRex
                     int users_view = rightsScope?.UsersView ?? 0;
 
                     if (users_view == 0)
-                        return new Api2Response(languageCode, Api2Response.ErrorCodes.no_rights);
+                        return new Api2Response(languageCode, Api2Response.ErrorCodes.no_rights).ToJsonResponse();
 
                     // Any id without the expiration prefix is taken to be a modul class Guid.
                     if (sAlarmIdUpper.StartsWith("EXPIRATIONDATE"))

@@ -290,7 +290,7 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>A user's alarms list the modul class the program gave him, though nothing in the API read the class assignments before.</summary>
+        /// <summary>A user's alarms list the modul class the program gave him, though nothing in the API read the class assignments before; without the right to view users they are refused.</summary>
         [Fact]
         public void Api2UserAlarmsListTheModulClassTheProgramGaveTheUser()
         {
@@ -316,6 +316,12 @@ namespace Enterprise.Tests
                 var alarms = ApiStand.Send(client, HttpMethod.Get, api + "/users/" + stand.UserId + "/alarms", token);
                 Assert.Equal(HttpStatusCode.OK, alarms.Item1);
                 Assert.Contains("\"" + modulClass + "\"", alarms.Item2);
+                // Without the right to view users his alarms are refused.
+                SqlStandIn.Scalar(stand.Database, "UPDATE DgRightsScope SET UsersView = 0");
+                login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\"}");
+                token = "Bearer " + login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
+                foreach (string alarm in new[] { "", "/" + modulClass })
+                    Assert.Equal(HttpStatusCode.Forbidden, ApiStand.Send(client, HttpMethod.Get, api + "/users/" + stand.UserId + "/alarms" + alarm, token).Item1);
             }
         }
 
