@@ -178,7 +178,7 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>The users' statistics give no data of a user the app may see only at work-council level, nor without the right to the users' statistics.</summary>
+        /// <summary>The users' statistics give no data of a user the app may see only at work-council level, nor without the right to the users' statistics; days on a module the database no longer has are left out.</summary>
         [Fact]
         public void Api2UserStatisticsWithholdADriversDataAtWorkCouncilLevelOrWithoutTheRight()
         {
@@ -194,6 +194,9 @@ namespace Enterprise.Tests
                 stand.AddRow("ModulLinks", new Dictionary<string, object> { ["ModulLinkID"] = Guid.NewGuid(), ["ModulID"] = modul, ["ModulGroup"] = Guid.Empty, ["ParentScope"] = Guid.Empty });
                 SqlStandIn.Scalar(stand.Database, "UPDATE Users SET IsUser = 1 WHERE UserID = '" + stand.UserId + "'");   // the API user drives too
                 stand.AddRow("StatLogUser24", new Dictionary<string, object> { ["ModulNr"] = SqlStandIn.Scalar(stand.Database, "SELECT ModulNr FROM Modules"), ["UserNr"] = SqlStandIn.Scalar(stand.Database, "SELECT UserNr FROM Users WHERE UserID = '" + stand.UserId + "'"), ["Date"] = 1, ["LoginCount"] = 7 });
+                // Two days of his on a module the database no longer has.
+                foreach (int day in new[] { 1, 2 })
+                    stand.AddRow("StatLogUser24", new Dictionary<string, object> { ["ModulNr"] = 999999, ["UserNr"] = SqlStandIn.Scalar(stand.Database, "SELECT UserNr FROM Users WHERE UserID = '" + stand.UserId + "'"), ["Date"] = day });
                 var login = ApiStand.Send(client, HttpMethod.Post, api + "/login", json: "{\"userName\":\"app fahrer\",\"password\":\"geheim\"}");
                 string token = "Bearer " + login.Item2.Split(new[] { "\"token\":\"" }, StringSplitOptions.None)[1].Substring(0, 36);
                 // The app reads the module groups first (which loads the new module's link).

@@ -1162,7 +1162,7 @@ namespace EvvaRex.Statistics {
                                 if (!modules.TryGetValue(statRow.ModulNr, out element)) {
                                     DataSetMekm3.ModulesRow modulRow = Api2.Data.Database.dsLannezo3.Modules.Select("ModulNr = " + statRow.ModulNr).FirstOrDefault() as DataSetMekm3.ModulesRow;
                                     if (modulRow == null) {
-                                        forbidden.Add(lkey, true);
+                                        forbidden[lkey] = true;
                                         continue;
                                     }
                                     element = Element.NewElement(modulRow, rights, languageCode, SoftwareUser.ScopeRightNames.StatisticForModules);
