@@ -1341,6 +1341,14 @@ namespace MEKM3
             }
         }
 
+        /// <summary>
+        /// A key value of a row that failed to update; a deleted row holds only its original values.
+        /// </summary>
+        private static T KeyOf<T>(DataRow row, string column)
+        {
+            return (T)row[column, row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default];
+        }
+
         public static DataTable CollectChanges(DataTable Original, DataRow errorRow)
         {
             // The reload is expected to return at most one row by key. More than one is reported
@@ -1353,15 +1361,17 @@ namespace MEKM3
             }
 
             // When the row is gone on the server, nothing is merged and the local edit is thrown
-            // away by AcceptChanges below.
-            if (Original.Rows.Count == 1)
+            // away by AcceptChanges below. A row deleted here deletes the server's row as it is now.
+            if (Original.Rows.Count == 1 && errorRow.RowState == DataRowState.Deleted)
+                Original.Rows[0].Delete();
+            else if (Original.Rows.Count == 1)
             {
                 foreach (DataColumn c in errorRow.Table.Columns)
                 {
                     // Values are compared as strings, so columns the local client changed
                     // overwrite the fresh server values while untouched columns keep the server
                     // state (last writer wins per column). Comparing the original version needs a
-                    // row that has one; a deleted or added row behaves differently.
+                    // row that has one, which an added row has not.
                     if (errorRow[c, DataRowVersion.Original].ToString() != errorRow[c].ToString())
                     {
                         Original.Rows[0][c.ColumnName] = errorRow[c.ColumnName];
@@ -1387,7 +1397,7 @@ namespace MEKM3
                 {
                     // Each error row is re-read by key, merged, and written once more. A second
                     // conflict on that write is not retried.
-                    taModulGroups.Update((DataSetMekm3.ModulGroupsDataTable)CollectChanges(taModulGroups.GetDataBy(row.GroupID), row));
+                    taModulGroups.Update((DataSetMekm3.ModulGroupsDataTable)CollectChanges(taModulGroups.GetDataBy(KeyOf<Guid>(row, "GroupID")), row));
                 }
             }
             SetTableChanged("ModulGroups");
@@ -1403,7 +1413,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.ModulesRow row in dsRenvatix.Modules.GetErrors())
                 {
-                    taModules.Update((DataSetMekm3.ModulesDataTable)CollectChanges(taModules.GetDataBy(row.ModulID), row));
+                    taModules.Update((DataSetMekm3.ModulesDataTable)CollectChanges(taModules.GetDataBy(KeyOf<Guid>(row, "ModulID")), row));
                 }
             }
             SetTableChanged("Modules");
@@ -1419,7 +1429,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.ModulLinksRow row in dsRenvatix.ModulLinks.GetErrors())
                 {
-                    taModulLinks.Update((DataSetMekm3.ModulLinksDataTable)CollectChanges(taModulLinks.GetDataBy11(row.ModulLinkID), row));
+                    taModulLinks.Update((DataSetMekm3.ModulLinksDataTable)CollectChanges(taModulLinks.GetDataBy11(KeyOf<Guid>(row, "ModulLinkID")), row));
                 }
             }
             SetTableChanged("ModulLinks");
@@ -1435,7 +1445,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.UserGroupsRow row in dsRenvatix.UserGroups.GetErrors())
                 {
-                    taUserGroups.Update((DataSetMekm3.UserGroupsDataTable)CollectChanges(taUserGroups.GetDataBy(row.GroupID), row));
+                    taUserGroups.Update((DataSetMekm3.UserGroupsDataTable)CollectChanges(taUserGroups.GetDataBy(KeyOf<Guid>(row, "GroupID")), row));
                 }
             }
             SetTableChanged("UserGroups");
@@ -1451,7 +1461,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.UsersRow row in dsRenvatix.Users.GetErrors())
                 {
-                    taUsers.Update((DataSetMekm3.UsersDataTable)CollectChanges(taUsers.GetDataBy11(row.UserID), row));
+                    taUsers.Update((DataSetMekm3.UsersDataTable)CollectChanges(taUsers.GetDataBy11(KeyOf<Guid>(row, "UserID")), row));
                 }
             }
             SetTableChanged("Users");
@@ -1467,7 +1477,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.UserLinksRow row in dsRenvatix.UserLinks.GetErrors())
                 {
-                    taUserLinks.Update((DataSetMekm3.UserLinksDataTable)CollectChanges(taUserLinks.GetDataBy11(row.UserLinkID), row));
+                    taUserLinks.Update((DataSetMekm3.UserLinksDataTable)CollectChanges(taUserLinks.GetDataBy11(KeyOf<Guid>(row, "UserLinkID")), row));
                 }
             }
             SetTableChanged("UserLinks");
@@ -1483,7 +1493,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.ProfilesRow row in dsRenvatix.Profiles.GetErrors())
                 {
-                    taProfiles.Update((DataSetMekm3.ProfilesDataTable)CollectChanges(taProfiles.GetDataBy(row.ProfileID), row));
+                    taProfiles.Update((DataSetMekm3.ProfilesDataTable)CollectChanges(taProfiles.GetDataBy(KeyOf<Guid>(row, "ProfileID")), row));
                 }
             }
             SetTableChanged("Profiles");
@@ -1499,7 +1509,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.KpiProfilesRow row in dsRenvatix.KpiProfiles.GetErrors())
                 {
-                    taKpiProfiles.Update((DataSetMekm3.KpiProfilesDataTable)CollectChanges(taKpiProfiles.GetDataBy(row.ProfileID), row));
+                    taKpiProfiles.Update((DataSetMekm3.KpiProfilesDataTable)CollectChanges(taKpiProfiles.GetDataBy(KeyOf<Guid>(row, "ProfileID")), row));
                 }
             }
             SetTableChanged("KpiProfiles");
@@ -1515,7 +1525,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.ProfileGroupsRow row in dsRenvatix.ProfileGroups.GetErrors())
                 {
-                    taProfileGroups.Update((DataSetMekm3.ProfileGroupsDataTable)CollectChanges(taProfileGroups.GetDataBy(row.GroupID), row));
+                    taProfileGroups.Update((DataSetMekm3.ProfileGroupsDataTable)CollectChanges(taProfileGroups.GetDataBy(KeyOf<Guid>(row, "GroupID")), row));
                 }
             }
             SetTableChanged("ProfileGroups");
@@ -1576,7 +1586,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.UI_AlarmProfilesRow row in dsRenvatix.UI_AlarmProfiles.GetErrors())
                 {
-                    taUI_AlarmProfiles.Update((DataSetMekm3.UI_AlarmProfilesDataTable)CollectChanges(taUI_AlarmProfiles.GetDataBy(row.AlarmProfileID), row));
+                    taUI_AlarmProfiles.Update((DataSetMekm3.UI_AlarmProfilesDataTable)CollectChanges(taUI_AlarmProfiles.GetDataBy(KeyOf<Guid>(row, "AlarmProfileID")), row));
                 }
             }
             SetTableChanged("UI_AlarmProfiles");
@@ -1592,7 +1602,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.UI_AlarmProfileGroupsRow row in dsRenvatix.UI_AlarmProfileGroups.GetErrors())
                 {
-                    taUI_AlarmProfileGroups.Update((DataSetMekm3.UI_AlarmProfileGroupsDataTable)CollectChanges(taUI_AlarmProfileGroups.GetDataBy(row.GroupID), row));
+                    taUI_AlarmProfileGroups.Update((DataSetMekm3.UI_AlarmProfileGroupsDataTable)CollectChanges(taUI_AlarmProfileGroups.GetDataBy(KeyOf<Guid>(row, "GroupID")), row));
                 }
             }
             SetTableChanged("UI_AlarmProfileGroups");
@@ -1608,7 +1618,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.ShiftModelsRow row in dsRenvatix.ShiftModels.GetErrors())
                 {
-                    taShiftModels.Update((DataSetMekm3.ShiftModelsDataTable)CollectChanges(taShiftModels.GetDataBy(row.ID), row));
+                    taShiftModels.Update((DataSetMekm3.ShiftModelsDataTable)CollectChanges(taShiftModels.GetDataBy(KeyOf<Guid>(row, "ID")), row));
                 }
             }
             SetTableChanged("ShiftModels");
@@ -1624,7 +1634,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.ShiftRow row in dsRenvatix.Shift.GetErrors())
                 {
-                    taShift.Update((DataSetMekm3.ShiftDataTable)CollectChanges(taShift.GetDataBy1(row.ShiftModelID, row.Nr), row));
+                    taShift.Update((DataSetMekm3.ShiftDataTable)CollectChanges(taShift.GetDataBy1(KeyOf<Guid>(row, "ShiftModelID"), KeyOf<byte>(row, "Nr")), row));
                 }
             }
             SetTableChanged("Shift");
@@ -1640,7 +1650,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.HolidayListRow row in dsRenvatix.HolidayList.GetErrors())
                 {
-                    taHolidayList.Update((DataSetMekm3.HolidayListDataTable)CollectChanges(taHolidayList.GetDataBy(row.ID), row));
+                    taHolidayList.Update((DataSetMekm3.HolidayListDataTable)CollectChanges(taHolidayList.GetDataBy(KeyOf<Guid>(row, "ID")), row));
                 }
             }
             SetTableChanged("HolidayList");
@@ -1656,7 +1666,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.HolidaysRow row in dsRenvatix.Holidays.GetErrors())
                 {
-                    taHolidays.Update((DataSetMekm3.HolidaysDataTable)CollectChanges(taHolidays.GetDataBy1(row.HolidayListID, row.Date), row));
+                    taHolidays.Update((DataSetMekm3.HolidaysDataTable)CollectChanges(taHolidays.GetDataBy1(KeyOf<Guid>(row, "HolidayListID"), KeyOf<DateTime>(row, "Date")), row));
                 }
             }
             // The change is recorded under the HolidayList name for the Holidays table.
@@ -1673,7 +1683,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.TrainingEventsRow row in dsRenvatix.TrainingEvents.GetErrors())
                 {
-                    taTrainingEvents.Update((DataSetMekm3.TrainingEventsDataTable)CollectChanges(taTrainingEvents.GetDataBy(row.TrainingEventID), row));
+                    taTrainingEvents.Update((DataSetMekm3.TrainingEventsDataTable)CollectChanges(taTrainingEvents.GetDataBy(KeyOf<Guid>(row, "TrainingEventID")), row));
                 }
             }
             SetTableChanged("TrainingEvents");
@@ -1689,7 +1699,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.LogEntriesRow row in dsRenvatix.LogEntries.GetErrors())
                 {
-                    taLogEntries.Update((DataSetMekm3.LogEntriesDataTable)CollectChanges(taLogEntries.GetDataBy(row.LogEntryID), row));
+                    taLogEntries.Update((DataSetMekm3.LogEntriesDataTable)CollectChanges(taLogEntries.GetDataBy(KeyOf<Guid>(row, "LogEntryID")), row));
                 }
             }
             SetTableChanged("LogEntries");
@@ -1779,7 +1789,7 @@ namespace MEKM3
             {
                 foreach (DataSetMekm3.SmsActionsRow row in dsRenvatix.SmsActions.GetErrors())
                 {
-                    taSmsActions.Update((DataSetMekm3.SmsActionsDataTable)CollectChanges(taSmsActions.GetDataBy(row.ID), row));
+                    taSmsActions.Update((DataSetMekm3.SmsActionsDataTable)CollectChanges(taSmsActions.GetDataBy(KeyOf<Guid>(row, "ID")), row));
                 }
             }
             SetTableChanged("SmsActions");

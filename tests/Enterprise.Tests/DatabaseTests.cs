@@ -113,6 +113,31 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A module group that one program deletes (as the delete dialog does) after another changed it: the
+        /// stale Timestamp is refused, and the program deletes the row as it is now.
+        /// </summary>
+        [Fact]
+        public void GroupDeletedWithAStaleTimestampIsDeleted()
+        {
+            string db = SqlStandIn.NewDatabase("StaleDelete");
+            Guid id = Guid.NewGuid();
+            using (Form owner = new Form())
+            using (Mekm3Sql first = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+            {
+                first.dsMekm3.ModulGroups.AddModulGroupsRow(id, MekmGuids.GuidModulGroupIcon, "Halle", "", Guid.Empty, null, false, Guid.Empty);
+                first.Update(Mekm3DataSet.UITables.ModulGroups);
+                using (Mekm3Sql second = new Mekm3Sql(owner, SqlStandIn.ConnectionString(db)))
+                {
+                    first.dsMekm3.ModulGroups.FindByGroupID(id).Name = "Halle 1";
+                    first.Update(Mekm3DataSet.UITables.ModulGroups);
+                    second.dsMekm3.ModulGroups.FindByGroupID(id).Delete();
+                    second.Update(Mekm3DataSet.UITables.ModulGroups);
+                }
+            }
+            Assert.Equal(0, SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM ModulGroups WHERE GroupID = '" + id + "'"));
+        }
+
+        /// <summary>
         /// Saving the driving-rights type writes the settings and alters the rights view and function in one
         /// transaction; a statement that fails rolls it back (here the view is gone): the setting keeps its
         /// value and no view is left behind.
