@@ -188,12 +188,6 @@ namespace ValsaRa
         /// <param name="Seconds">кол-во секунд</param>
         public void SetPwResetLockedSeconds(System.Guid ID, int Seconds)
         {
-            // Update first and insert only when no row was changed, so an account never gets a
-            // second lockout entry.
-            if (taPwLocked.UpdateLockedTill(Seconds, ID) == 0)
-            {
-                taPwLocked.InsertLockedTill(ID, Seconds);
-            }
             // Make sure a row with key2 exists before GetKey2 is called.
             DataSetDpwr.PWLockedRow row = GetPwLockedRow(ID);
             if (row == null)
@@ -202,6 +196,12 @@ namespace ValsaRa
                 {
                     taPwLocked.InsertPWReset(ID, K.Key, null, null);
                 }
+            }
+            // Update first and insert only when no row was changed, so an account never gets a
+            // second lockout entry.
+            if (taPwLocked.UpdateLockedTill(Seconds, ID) == 0)
+            {
+                taPwLocked.InsertLockedTill(ID, Seconds);
             }
             // Read the row again after the writes so Timestamp and LockedTill are the stored
             // values. The check value is made from them.

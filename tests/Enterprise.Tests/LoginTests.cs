@@ -132,5 +132,27 @@ namespace Enterprise.Tests
                 main.Dispose();
             }
         }
+
+        /// <summary>A password reset code is kept for an account whose first wait began before it had a row of its own.</summary>
+        [Fact]
+        public void PasswordResetCodeIsKeptForAnAccountWhoseWaitBeganFirst()
+        {
+            string db = SqlStandIn.NewDatabase("PwReset");
+            Guid account = Guid.NewGuid();
+            byte[] oldKey = ElviLix.MekmCrypt.K;
+            // The key of the personal data, as the program has it with its database open.
+            ElviLix.MekmCrypt.K = Enumerable.Range(1, 32).Select(i => (byte)i).ToArray();
+            try
+            {
+                using (var connection = new System.Data.SqlClient.SqlConnection(SqlStandIn.ConnectionString(db)))
+                using (var locks = new ZalriLin(connection))
+                {
+                    Assert.Equal(60, locks.IncPwResetLockedSeconds(account));
+                    locks.SetPwResetRnd(account, "4711");
+                    Assert.Equal("4711", locks.GetPwResetRnd(account));
+                }
+            }
+            finally { ElviLix.MekmCrypt.K = oldKey; }
+        }
     }
 }
