@@ -781,7 +781,7 @@ namespace MEKM3
                             // Mem_Count ist noch nicht gesetzt
                             if (Database.Dx.taDxMirrorModulSettings.IsCalcMemChanged(ModulID).Value > 0)
                             {
-                                orders |= OrderTypes.TimeSync;
+                                orders |= OrderTypes.ChangeLogSize;
                             }
                         }
                         // A memory recalculation also forces the log values and the current values

@@ -377,6 +377,49 @@ namespace Enterprise.Tests
                 }
             }
         }
+        [Fact]
+        public void InfoWindowAutoUpdateRecalculatesTheMemoryOfAModuleWhoseMemoryIsNotYetSet()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "InfoMemory", out string db);
+                try
+                {
+                    // A module read once (a device with memory sizing, as the driver writes its state), its memory counts never written to it:
+                    // the centre's background finds that it needs a full update.
+                    TabControl tabs = NewModule(main, db, out Guid modul);
+                    if (Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM DxModulesState")) == 0)
+                        StatisticScreenTests.Insert(db, "DxModulesState", "ModulID", modul);
+                    SqlStandIn.Scalar(db, "UPDATE DxModulesState SET HybridID = 4711, HybridType = " + X.D + ", HybridVersion = 32");
+                    DataGridView info = Show(main, tabs, "tabModulesInformationCenter");
+                    Control infoCentre = tabs.SelectedTab.Controls[0];
+                    for (int i = 0; i < 20 && Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT ISNULL(MAX(UpdateState), 0) FROM DxModulesStateProg")) != (int)UpdateStates.UpdateFull; i++)
+                        MainWindowTests.Pump(500);
+                    Call(infoCentre, "tmrRefreshData_Tick", null, EventArgs.Empty);
+                    info.Rows[0].Selected = true;
+                    // The details' automatic update: its memory recalculated, with the log and the counters written; no clock set.
+                    OrderTypes orders = 0;
+                    bool shown = false;
+                    dialogs.Answer = f =>
+                    {
+                        if (f is frmModulCenterInfoWindow && f.Visible && !shown && (shown = true))
+                            f.BeginInvoke(new Action(() => { Field<System.Collections.Generic.Dictionary<Guid, OrderTypes>>(f, "ModulesToUpdate").TryGetValue(modul, out orders); f.Close(); }));
+                        return f is frmModulCenterInfoWindow;
+                    };
+                    Call(infoCentre, "btnStart_Click", null, EventArgs.Empty);
+                    dialogs.Answer = null;
+                    Assert.Equal(OrderTypes.ChangeLogSize | OrderTypes.ReadLog | OrderTypes.SetBtr, orders & (OrderTypes.ChangeLogSize | OrderTypes.ReadLog | OrderTypes.SetBtr | OrderTypes.TimeSync));
+                    Assert.DoesNotContain(dialogs.Closed, d => d.StartsWith("frmErrorBox") || d.StartsWith("frmCatchGlobalException"));
+                }
+                finally
+                {
+                    main.Close();
+                    MainWindowTests.Pump(1000);
+                    main.Dispose();
+                }
+            }
+        }
+
         /// <summary>
         /// The details of a new module of <paramref name="type"/> (its state rows as <paramref name="state"/> writes them), opened by the info centre's "Details";
         /// <paramref name="look"/> runs on the shown window, which then closes; <paramref name="answer"/> answers the boxes it opens.
