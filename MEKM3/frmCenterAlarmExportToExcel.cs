@@ -373,13 +373,13 @@ namespace MEKM3
             switch (TreeType)
             {
                 case TreeTypes.ModulesTree:
-                    return this.Database.dsMekm3.Modules.FindByModulID(id).Name;
+                    return this.Database.dsMekm3.Modules.FindByModulID(id)?.Name ?? "";
                 case TreeTypes.UsersTree:
-                    return this.Database.dsMekm3.Users.FindByUserID(id).XName;
+                    return this.Database.dsMekm3.Users.FindByUserID(id)?.XName ?? "";
                 case TreeTypes.BatteryTree:
-                    return this.Database.dsMekm3.Users.FindByUserID(id).XName;
+                    return this.Database.dsMekm3.Users.FindByUserID(id)?.XName ?? "";
                 case TreeTypes.SwUsersTree:
-                    return this.Database.dsMekm3.Users.FindByUserID(id).XName;
+                    return this.Database.dsMekm3.Users.FindByUserID(id)?.XName ?? "";
                 default:
                     return "";
             }
