@@ -718,16 +718,16 @@ namespace MEKM3
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                using (var step = this.Database.Dt.AddManualStep(ValsaRa.MekmDt.ActualUser, ValsaRa.MekmDt.TraceActions.Delete, ValsaRa.MekmDt.Tables.DnDocumentLinks))
-                {
-                    Database.Doc.DeleteAllDocuments(step, NodeEx.Guid, DocumentTypes.ModulesTree, ValsaRa.MekmDt.ActualUser);
-                    Database.Dfinance.DeleteAllInvoicedAndDocumentsByModulID(step, Database.Doc, Database.Dt, this.progressBar2, NodeEx.Guid, ValsaRa.MekmDt.ActualUser);
-                }
-
                 lock_modul = Database.Da.LockModul(NodeEx.Guid);
                 if (lock_modul) lock_mirror = Database.Dx.Mirror.LockMirror(NodeEx.Guid);
                 if (lock_modul && lock_mirror)
                 {
+                    using (var step = this.Database.Dt.AddManualStep(ValsaRa.MekmDt.ActualUser, ValsaRa.MekmDt.TraceActions.Delete, ValsaRa.MekmDt.Tables.DnDocumentLinks))
+                    {
+                        Database.Doc.DeleteAllDocuments(step, NodeEx.Guid, DocumentTypes.ModulesTree, ValsaRa.MekmDt.ActualUser);
+                        Database.Dfinance.DeleteAllInvoicedAndDocumentsByModulID(step, Database.Doc, Database.Dt, this.progressBar2, NodeEx.Guid, ValsaRa.MekmDt.ActualUser);
+                    }
+
                     do
                     {
                         try

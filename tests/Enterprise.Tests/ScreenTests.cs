@@ -495,5 +495,39 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ModuleLockedByAnotherProgramIsNotDeletedAndKeepsItsDocuments()
+        {
+            using (var dialogs = new DialogGuard())
+            {
+                frmMain main = DatabaseTests.OpenMainWindow(dialogs, "ModLocked", out string db);
+                ctrlMainTreeModules tree = main.MainWindow1.MainTreeModule;
+                var tv = Field<IxleRia.RwTreeViews.RwTreeViewEx>(tree, "tvModules");
+                // A new module in the root, with a document.
+                tv.SelectSingleNode(tv.Nodes[0], true);
+                Call(tree, "tmrRefresh_Tick", null, EventArgs.Empty);
+                Call(tree, "btnNewElement_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(500);
+                TreeNode node = tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Name.StartsWith("L:"));
+                Guid modul = ((MEKM3.TreeNodeEx)node.Tag).Guid;
+                Mekm3Sql.Database.Doc.AddDocument(TreeTypes.ModulesTree, modul, "Plan.txt", "txt", "Plan", new byte[] { 1 }, 1, 1, Guid.Empty);
+                // A driver holds the module's lock while it runs an order on it.
+                Assert.True(Mekm3Sql.Database.Da.LockModul(modul));
+
+                // "Modul komplett löschen": the module stays, told as locked, and so does its document.
+                tv.SelectSingleNode(node, true);
+                Call(tree, "tmrRefresh_Tick", null, EventArgs.Empty);
+                dialogs.Answer = ModuleTreeTests.Answers(f => f is frmModulesDelete);
+                Call(tree, "mnuDeleteWholeModul_Click", null, EventArgs.Empty);
+                MainWindowTests.Pump(1000);
+                Assert.Equal(0, Convert.ToInt32(SqlStandIn.Scalar(db, "SELECT COUNT(*) FROM Modules WHERE Deleted = 1 AND ModulID = '" + modul + "'")));
+                Assert.Single(dialogs.Closed, c => c.StartsWith("MessageBoxForm"));
+                Assert.Equal(1, Mekm3Sql.Database.Doc.CountDocuments(modul, TreeTypes.ModulesTree));
+                main.Close();
+                MainWindowTests.Pump(1000);
+                main.Dispose();
+            }
+        }
     }
 }
