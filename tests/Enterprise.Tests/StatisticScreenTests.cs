@@ -420,6 +420,10 @@ namespace Enterprise.Tests
                 using (var sheduler = new frmSheduler(database))
                 {
                     sheduler.Show();
+                    // Copying the still empty list from its menu copies nothing and fails not.
+                    var list = Field<DataGridView>(sheduler, "dgvSheduler");
+                    Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                    list.ContextMenuStrip.Items["mnuCopyToClipboard"].PerformClick();
                     // A new task as the user makes it: the time sync of all modules, every 3 days from 4 January 6:00.
                     dialogs.Answer = f =>
                     {

@@ -820,7 +820,8 @@ namespace IxleRia.RwDataGridView
             if (selectedOnly)
             {
                 SelectEventLocked = true;
-                Clipboard.SetDataObject(GetClipboardContent());
+                DataObject content = GetClipboardContent();
+                if (content != null) Clipboard.SetDataObject(content);
                 SelectEventLocked = false;
             }
             else
@@ -833,7 +834,8 @@ namespace IxleRia.RwDataGridView
                 bool oldMultiSelect = this.MultiSelect;
                 this.MultiSelect = true;
                 SelectAll();
-                Clipboard.SetDataObject(GetClipboardContent());
+                DataObject content = GetClipboardContent();
+                if (content != null) Clipboard.SetDataObject(content);
                 this.MultiSelect = oldMultiSelect;
                 ClearSelection();
                 foreach (DataGridViewRow row in rows)

@@ -735,7 +735,7 @@ namespace IxleRia.EvbeZo
                 SelectEventLocked = true;
 
                 DataObject dob = GetClipboardContent();
-                Clipboard.SetDataObject(dob);
+                if (dob != null) Clipboard.SetDataObject(dob);
 
                 SelectEventLocked = false;
             }
@@ -752,7 +752,7 @@ namespace IxleRia.EvbeZo
                 MultiSelect = true;
                 SelectAll();
                 DataObject dob = GetClipboardContent();
-                Clipboard.SetDataObject(dob);
+                if (dob != null) Clipboard.SetDataObject(dob);
                 MultiSelect = multiSelect;
 
                 ClearSelection();
